@@ -1,0 +1,7 @@
+namespace AxTALTAREN_Graph
+{
+  /// <summary>
+  /// Edits to e's fields reach the chart.
+  /// </summary>
+  public delegate void __GraphCtl_MouseDownEventHandler(object sender, __GraphCtl_MouseDownEvent e);
+}
