@@ -615,10 +615,7 @@ namespace AxTALTAREN_Graph
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ScaleX", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            // The control's return value is cast to float. If the control returns a wider number,
-            // it is narrowed here.
-            float _ret_val = ((float)(this.ocx.ScaleX(ref wide, ref mode_from, ref mode_to)));
-            return _ret_val;
+            return this.ocx.ScaleX(ref wide, ref mode_from, ref mode_to);
         }
 
         public virtual float ScaleY(ref float high, ref short mode_from, ref short mode_to)
@@ -627,8 +624,7 @@ namespace AxTALTAREN_Graph
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ScaleY", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float _ret_val = ((float)(this.ocx.ScaleY(ref high, ref mode_from, ref mode_to)));
-            return _ret_val;
+            return this.ocx.ScaleY(ref high, ref mode_from, ref mode_to);
         }
 
         public virtual void SetBarUnits(float vData)
@@ -679,22 +675,19 @@ namespace AxTALTAREN_Graph
             paramsArray[3] = hide;
             paramsArray[4] = barHandle;
             paramsArray[5] = 0F;
-            paramsArray[6] = ((uint)(0));
-            paramsArray[7] = ((uint)(0));
-            object[] varargs = paramsArray;
-            System.Type targ = typeof(TALTAREN_Graph._BarGraph);
+            paramsArray[6] = 0U;
+            paramsArray[7] = 0U;
             // GetMethod by name alone expects a single InitBar on the interface. If the interface
             // ever exposed more than one InitBar, this lookup would become ambiguous.
-            System.Reflection.MethodInfo targInvokeMethod = targ.GetMethod("InitBar");
-            targInvokeMethod.Invoke(this.ocx, varargs);
+            typeof(TALTAREN_Graph._BarGraph).GetMethod("InitBar").Invoke(this.ocx, paramsArray);
             // Reflection writes by-ref results back into the argument array, so each ref parameter
             // is copied back from its slot after the call. Only the first five are returned,
             // because the caller never supplied the last three.
-            value = ((float)(varargs[0]));
-            parmColor = ((uint)(varargs[1]));
-            parmcolorout = ((uint)(varargs[2]));
-            hide = ((bool)(varargs[3]));
-            barHandle = ((short)(varargs[4]));
+            value = ((float)(paramsArray[0]));
+            parmColor = ((uint)(paramsArray[1]));
+            parmcolorout = ((uint)(paramsArray[2]));
+            hide = ((bool)(paramsArray[3]));
+            barHandle = ((short)(paramsArray[4]));
         }
 
         /// <summary>
@@ -734,14 +727,11 @@ namespace AxTALTAREN_Graph
             paramsArray[2] = y;
             paramsArray[3] = color;
             paramsArray[4] = 0F;
-            object[] varargs = paramsArray;
-            System.Type targ = typeof(TALTAREN_Graph._BarGraph);
-            System.Reflection.MethodInfo targInvokeMethod = targ.GetMethod("AddSymbol");
-            targInvokeMethod.Invoke(this.ocx, varargs);
-            sType = ((short)(varargs[0]));
-            x = ((float)(varargs[1]));
-            y = ((float)(varargs[2]));
-            color = ((int)(varargs[3]));
+            typeof(TALTAREN_Graph._BarGraph).GetMethod("AddSymbol").Invoke(this.ocx, paramsArray);
+            sType = ((short)(paramsArray[0]));
+            x = ((float)(paramsArray[1]));
+            y = ((float)(paramsArray[2]));
+            color = ((int)(paramsArray[3]));
         }
 
         /// <summary>
@@ -763,8 +753,7 @@ namespace AxTALTAREN_Graph
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_Symbol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The index is passed by reference, so the control may change the caller's variable.
-            TALTAREN_Graph.Symbol _ret_val = this.ocx.get_Symbol(ref i);
-            return _ret_val;
+            return this.ocx.get_Symbol(ref i);
         }
 
         /// <summary>
