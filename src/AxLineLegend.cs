@@ -236,7 +236,7 @@ namespace AxTALTAREN_Graph
 					throw new AxHost.InvalidActiveXStateException("CtlFont", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
 
-				return (Font)AxHost.GetFontFromIFont(this.ocx.Font);
+				return AxHost.GetFontFromIFont(this.ocx.Font);
 			}
 			set
 			{
@@ -247,7 +247,7 @@ namespace AxTALTAREN_Graph
 
 				// A null value is passed to the conversion as it is. What the control then does
 				// with it is up to the control.
-				this.ocx.Font = (stdole.StdFont)AxHost.GetIFontFromFont((Font)value);
+				this.ocx.Font = (stdole.StdFont)AxHost.GetIFontFromFont(value);
 
 			}
 		}
@@ -263,7 +263,7 @@ namespace AxTALTAREN_Graph
 					throw new AxHost.InvalidActiveXStateException("SymbolFont", AxHost.ActiveXInvokeKind.PropertyGet);
 				}
 
-				return (Font)AxHost.GetFontFromIFont(this.ocx.SymbolFont);
+				return AxHost.GetFontFromIFont(this.ocx.SymbolFont);
 			}
 			set
 			{
@@ -272,7 +272,7 @@ namespace AxTALTAREN_Graph
 					throw new AxHost.InvalidActiveXStateException("SymbolFont", AxHost.ActiveXInvokeKind.PropertySet);
 				}
 
-				this.ocx.SymbolFont = (stdole.StdFont)AxHost.GetIFontFromFont((Font)value);
+				this.ocx.SymbolFont = (stdole.StdFont)AxHost.GetIFontFromFont(value);
 
 			}
 		}
